@@ -1797,7 +1797,6 @@ public sealed class OptionsForm : Form
 			// SelectedIndices.
 			ArrayList indices = new ArrayList();
 			indices.AddRange(lstFiles.SelectedIndices);
-			GetStore().cc(cmbGroups.SelectedItem.ToString(), indices);
 			// The walk runs from the end, so removing an item never shifts an index still to be
 			// checked.
 			for (int index = lstFiles.Items.Count - 1; index > -1; index--)
@@ -1807,6 +1806,9 @@ public sealed class OptionsForm : Form
 					lstFiles.Items.Remove(lstFiles.Items[index]);
 				}
 			}
+			// Removing a selected item raises SelectedIndexChanged, which reads the store by list
+			// index, so the store drops the entries only after the walk.
+			GetStore().cc(cmbGroups.SelectedItem.ToString(), indices);
 			// The remaining entries are renumbered 0..n-1 so stored positions match the list order
 			// again.
 			for (int index = 0; index < lstFiles.Items.Count; index++)
