@@ -1803,7 +1803,7 @@ public sealed class OptionsForm : Form
 			{
 				if (lstFiles.SelectedIndices.Contains(index))
 				{
-					lstFiles.Items.Remove(lstFiles.Items[index]);
+					lstFiles.Items.RemoveAt(index);
 				}
 			}
 			// Removing a selected item raises SelectedIndexChanged, which reads the store by list

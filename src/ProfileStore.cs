@@ -314,11 +314,12 @@ public sealed class ProfileStore
 	}
 
 	/// <summary>
-	/// Sets the position of the entry of a name.
+	/// Sets the position of the entry of a name. Entries are renumbered from position 0 up and
+	/// none moves down, so of several entries of that name the first not yet renumbered is taken.
 	/// </summary>
 	public void cb(string group, string name, int position)
 	{
-		po(group, name).position = position;
+		GetItems(group).Find(item => item.name == name && item.position >= position).position = position;
 	}
 
 	/// <summary>

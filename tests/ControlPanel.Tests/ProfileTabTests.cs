@@ -127,6 +127,16 @@ public class ProfileTabTests : PanelTest
 		Assert.Equal(new[] { "lg" }, seen);
 		Assert.Equal(new[] { "b", "d" }, Listed());
 		Assert.Equal(new[] { "b", "d" }, new[] { store.cb("Tools", 0).px(), store.cb("Tools", 1).px() });
+
+		// Entries of the same name: the selected ones go, and each keeps its own new position.
+		store.cb("Tools", new ArrayList { files[2], "/opt/b.exe", "/opt/d.exe" });
+		Get<ComboBox>("cmbGroups").SelectedIndex = 0;
+		Choose(1, 2);
+		Get<ListBox>("lstFiles").SetSelected(4, true);
+		Answer(Reply(DialogResult.OK));
+		Click("btnFileRemove");
+		Assert.Equal(new[] { "b", "d", "b" }, Listed());
+		Assert.Equal(new[] { files[1], files[3], "/opt/b.exe" }, Enumerable.Range(0, 3).Select(index => store.cb("Tools", index).od()));
 	}
 
 	[Fact]
