@@ -1558,19 +1558,19 @@ public sealed class OptionsForm : Form
 				cmbGroups.Items.Clear();
 				foreach (ProfileStore.ProfileGroup group in GetStore().os())
 				{
-					cmbGroups.Items.Add(group.ok());
-					if (group.pz() != null && group.pz().Count > 0)
+					cmbGroups.Items.Add(group.GetName());
+					if (group.GetItems() != null && group.GetItems().Count > 0)
 					{
-						// Items are inserted in order of their oc() position. Position 0 goes in
+						// Items are inserted in order of GetPosition(). Position 0 goes in
 						// first, then 1, and so on, so each Insert lands at an index that already
 						// exists.
-						for (int index = 0; index < group.pz().Count; index++)
+						for (int index = 0; index < group.GetItems().Count; index++)
 						{
-							foreach (ProfileStore.ProfileItem item in group.pz())
+							foreach (ProfileStore.ProfileItem item in group.GetItems())
 							{
-								if (index == item.oc())
+								if (index == item.GetPosition())
 								{
-									lstFiles.Items.Insert(item.oc(), item.px());
+									lstFiles.Items.Insert(item.GetPosition(), item.GetName());
 								}
 							}
 						}
@@ -1746,15 +1746,15 @@ public sealed class OptionsForm : Form
 			if (lstFiles.SelectedItems.Count == 1)
 			{
 				ProfileStore.ProfileItem item = GetStore().cb(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex);
-				lblCreDateContent.Text = item.px();
-				lblModDateContent.Text = item.og();
-				lblFileLL.Text = item.od();
-				lblDirContent.Text = item.oe();
-				lblPathContent.Text = item.of();
+				lblCreDateContent.Text = item.GetName();
+				lblModDateContent.Text = item.GetIcon();
+				lblFileLL.Text = item.GetPath();
+				lblDirContent.Text = item.GetDirectory();
+				lblPathContent.Text = item.GetTransparency();
 				this.Cursor = Cursors.WaitCursor;
 				try
 				{
-					picFileIcon.Image = ImageHelper.ec(item.od());
+					picFileIcon.Image = ImageHelper.ec(item.GetPath());
 				}
 				finally
 				{
@@ -1842,7 +1842,7 @@ public sealed class OptionsForm : Form
 
 	void RenameFile()
 	{
-		using (NameDialog dialog = new NameDialog(UiText.ks(), UiText.kr(), GetStore().cb(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex).px(), false))
+		using (NameDialog dialog = new NameDialog(UiText.ks(), UiText.kr(), GetStore().cb(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex).GetName(), false))
 		{
 			bool retry = true;
 			do
@@ -1853,7 +1853,7 @@ public sealed class OptionsForm : Form
 					{
 						// A name equal to the entry's current one is rejected and the dialog
 						// reopens.
-						if (!GetStore().po(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedItem.ToString()).px().Equals(dialog.pq()))
+						if (!GetStore().po(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedItem.ToString()).GetName().Equals(dialog.pq()))
 						{
 							GetStore().cc(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex, dialog.pq());
 							// The index is read before the reload, which clears the list
@@ -1879,7 +1879,7 @@ public sealed class OptionsForm : Form
 
 	void ChangeIcon()
 	{
-		using (NameDialog dialog = new NameDialog(UiText.ku(), UiText.kt(), GetStore().cb(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex).og()))
+		using (NameDialog dialog = new NameDialog(UiText.ku(), UiText.kt(), GetStore().cb(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex).GetIcon()))
 		{
 			if (dialog.ShowDialog() == DialogResult.OK)
 			{
@@ -1895,7 +1895,7 @@ public sealed class OptionsForm : Form
 
 	void ChangeTransparency()
 	{
-		using (NameDialog dialog = new NameDialog(UiText.kw(), UiText.kv(), GetStore().cb(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex).of()))
+		using (NameDialog dialog = new NameDialog(UiText.kw(), UiText.kv(), GetStore().cb(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex).GetTransparency()))
 		{
 			if (dialog.ShowDialog() == DialogResult.OK)
 			{
@@ -1910,7 +1910,7 @@ public sealed class OptionsForm : Form
 	void ChangeDirectory()
 	{
 		ProfileStore.ProfileItem item = GetStore().cb(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex);
-		dlgBrowse.SelectedPath = item.oe();
+		dlgBrowse.SelectedPath = item.GetDirectory();
 		if (dlgBrowse.ShowDialog() == DialogResult.OK)
 		{
 			int index = lstFiles.SelectedIndex;

@@ -30,7 +30,7 @@ public sealed class ProfileStore
 		/// <summary>
 		/// Gets the group's name.
 		/// </summary>
-		public string ok()
+		public string GetName()
 		{
 			return name;
 		}
@@ -38,7 +38,7 @@ public sealed class ProfileStore
 		/// <summary>
 		/// Gets the group's entries.
 		/// </summary>
-		public List<ProfileItem> pz()
+		public List<ProfileItem> GetItems()
 		{
 			return items;
 		}
@@ -68,7 +68,7 @@ public sealed class ProfileStore
 		/// <summary>
 		/// Gets the entry's name.
 		/// </summary>
-		public string px()
+		public string GetName()
 		{
 			return name;
 		}
@@ -76,7 +76,7 @@ public sealed class ProfileStore
 		/// <summary>
 		/// Gets the entry's file path.
 		/// </summary>
-		public string od()
+		public string GetPath()
 		{
 			return path;
 		}
@@ -84,7 +84,7 @@ public sealed class ProfileStore
 		/// <summary>
 		/// Gets the entry's directory.
 		/// </summary>
-		public string oe()
+		public string GetDirectory()
 		{
 			return directory;
 		}
@@ -92,7 +92,7 @@ public sealed class ProfileStore
 		/// <summary>
 		/// Gets the entry's transparency text.
 		/// </summary>
-		public string of()
+		public string GetTransparency()
 		{
 			return transparency;
 		}
@@ -100,7 +100,7 @@ public sealed class ProfileStore
 		/// <summary>
 		/// Gets the entry's custom icon text.
 		/// </summary>
-		public string og()
+		public string GetIcon()
 		{
 			return icon;
 		}
@@ -108,7 +108,7 @@ public sealed class ProfileStore
 		/// <summary>
 		/// Gets the entry's position in its group, from 0.
 		/// </summary>
-		public int oc()
+		public int GetPosition()
 		{
 			return position;
 		}

@@ -33,10 +33,10 @@ public class ProfileStoreTests : PanelTest
 		ProfileStore read = new ProfileStore();
 		read.ou();
 		Assert.False(ProfileStore.ot());
-		Assert.Equal(new[] { "Games", "Tools" }, read.os().ConvertAll(group => group.ok()));
+		Assert.Equal(new[] { "Games", "Tools" }, read.os().ConvertAll(group => group.GetName()));
 		Assert.Equal(new[] { "b", "a" }, read.pj("Tools"));
 		ProfileStore.ProfileItem item = read.cb("Tools", 0);
-		Assert.Equal(new[] { "b", "/opt/tools/b.txt", "/opt/tools", "50", "b.ico" }, new[] { item.px(), item.od(), item.oe(), item.of(), item.og() });
+		Assert.Equal(new[] { "b", "/opt/tools/b.txt", "/opt/tools", "50", "b.ico" }, new[] { item.GetName(), item.GetPath(), item.GetDirectory(), item.GetTransparency(), item.GetIcon() });
 		Assert.Equal(new object[] { 9, MouseButtons.Right, Keys.F3, "secret", true, 2 }, new object[] { read.pa(), read.op(), read.oq(), read.pe(), read.cn(), read.pg() });
 	}
 }

@@ -107,7 +107,7 @@ public class ProfileTabTests : PanelTest
 		Click("btnGrpRmv");
 		Assert.Equal(new[] { "Games" }, Groups());
 		Assert.Equal(new[] { "z", "a", "b", "c", "d" }, Listed());
-		Assert.Equal("d", store.cb("Games", 4).px());
+		Assert.Equal("d", store.cb("Games", 4).GetName());
 
 		// The only group asks once more, and No keeps it.
 		Answer(Reply(DialogResult.Yes), Reply(DialogResult.No));
@@ -126,7 +126,7 @@ public class ProfileTabTests : PanelTest
 		Click("btnFileRemove");
 		Assert.Equal(new[] { "lg" }, seen);
 		Assert.Equal(new[] { "b", "d" }, Listed());
-		Assert.Equal(new[] { "b", "d" }, new[] { store.cb("Tools", 0).px(), store.cb("Tools", 1).px() });
+		Assert.Equal(new[] { "b", "d" }, new[] { store.cb("Tools", 0).GetName(), store.cb("Tools", 1).GetName() });
 
 		// Entries of the same name: the selected ones go, and each keeps its own new position.
 		store.cb("Tools", new ArrayList { files[2], "/opt/b.exe", "/opt/d.exe" });
@@ -136,7 +136,7 @@ public class ProfileTabTests : PanelTest
 		Answer(Reply(DialogResult.OK));
 		Click("btnFileRemove");
 		Assert.Equal(new[] { "b", "d", "b" }, Listed());
-		Assert.Equal(new[] { files[1], files[3], "/opt/b.exe" }, Enumerable.Range(0, 3).Select(index => store.cb("Tools", index).od()));
+		Assert.Equal(new[] { files[1], files[3], "/opt/b.exe" }, Enumerable.Range(0, 3).Select(index => store.cb("Tools", index).GetPath()));
 	}
 
 	[Fact]
