@@ -1549,14 +1549,14 @@ public sealed class OptionsForm : Form
 		ResetProfileTab();
 		if (GetStore() != null)
 		{
-			if (ProfileStore.ot())
+			if (ProfileStore.HasChanged())
 			{
-				GetStore().ou();
+				GetStore().Load();
 			}
-			if (GetStore().os() != null)
+			if (GetStore().GetGroups() != null)
 			{
 				cmbGroups.Items.Clear();
-				foreach (ProfileStore.ProfileGroup group in GetStore().os())
+				foreach (ProfileStore.ProfileGroup group in GetStore().GetGroups())
 				{
 					cmbGroups.Items.Add(group.GetName());
 					if (group.GetItems() != null && group.GetItems().Count > 0)
@@ -1596,7 +1596,7 @@ public sealed class OptionsForm : Form
 	{
 		ClearFileInfo();
 		lstFiles.Items.Clear();
-		foreach (string file in GetStore().pj(cmbGroups.SelectedItem.ToString()))
+		foreach (string file in GetStore().GetItemNames(cmbGroups.SelectedItem.ToString()))
 		{
 			lstFiles.Items.Add(file);
 		}
@@ -1606,7 +1606,7 @@ public sealed class OptionsForm : Form
 	{
 		using (NameDialog dialog = new NameDialog(UiText.kn(), UiText.kp(), UiText.ko(), false))
 		{
-			// The name dialog reopens after an empty name or a name ph reports, and closes only on
+			// The name dialog reopens after an empty name or a name HasGroup reports, and closes only on
 			// success or Cancel.
 			bool retry = true;
 			do
@@ -1615,9 +1615,9 @@ public sealed class OptionsForm : Form
 				{
 					if (!string.IsNullOrEmpty(dialog.pq()))
 					{
-						if (!GetStore().ph(dialog.pq()))
+						if (!GetStore().HasGroup(dialog.pq()))
 						{
-							GetStore().cf(dialog.pq());
+							GetStore().AddGroup(dialog.pq());
 							SetupTab();
 							// The group is selected again by name after the rebuild. IndexOf
 							// returns -1 if the name is absent, which leaves nothing selected.
@@ -1650,9 +1650,9 @@ public sealed class OptionsForm : Form
 					string name = dialog.pq();
 					if (!string.IsNullOrEmpty(dialog.pq()))
 					{
-						if (!GetStore().ph(name))
+						if (!GetStore().HasGroup(name))
 						{
-							GetStore().cb(cmbGroups.SelectedItem.ToString(), name);
+							GetStore().RenameGroup(cmbGroups.SelectedItem.ToString(), name);
 							SetupTab();
 							cmbGroups.SelectedIndex = cmbGroups.Items.IndexOf(name);
 							retry = false;
@@ -1676,11 +1676,11 @@ public sealed class OptionsForm : Form
 		string group = cmbGroups.SelectedItem.ToString();
 		if (MessageBox.Show(string.Format(CultureInfo.InvariantCulture, UiText.la(), group), UiText.lg(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
-			if (GetStore().pn(group))
+			if (GetStore().HasItems(group))
 			{
 				// With other groups left, the user may move this group's entries to one of them.
 				// The group being deleted is removed from the choices.
-				if (GetStore().os().Count > 1)
+				if (GetStore().GetGroups().Count > 1)
 				{
 					if (MessageBox.Show(string.Format(CultureInfo.InvariantCulture, UiText.lc(), Environment.NewLine), UiText.lh(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 					{
@@ -1691,7 +1691,7 @@ public sealed class OptionsForm : Form
 						{
 							if (picker.ShowDialog() == DialogResult.OK)
 							{
-								GetStore().cc(group, picker.af());
+								GetStore().MoveItems(group, picker.af());
 							}
 							else
 							{
@@ -1708,7 +1708,7 @@ public sealed class OptionsForm : Form
 					return;
 				}
 			}
-			GetStore().cg(group);
+			GetStore().DeleteGroup(group);
 			SetupTab();
 		}
 	}
@@ -1745,7 +1745,7 @@ public sealed class OptionsForm : Form
 			// the first entry and Down on the last, so the move methods stay in range.
 			if (lstFiles.SelectedItems.Count == 1)
 			{
-				ProfileStore.ProfileItem item = GetStore().cb(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex);
+				ProfileStore.ProfileItem item = GetStore().GetItem(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex);
 				lblCreDateContent.Text = item.GetName();
 				lblModDateContent.Text = item.GetIcon();
 				lblFileLL.Text = item.GetPath();
@@ -1783,7 +1783,7 @@ public sealed class OptionsForm : Form
 		{
 			ArrayList files = new ArrayList();
 			files.AddRange(dlgOpenFile.FileNames);
-			GetStore().cb(cmbGroups.SelectedItem.ToString(), files);
+			GetStore().AddItems(cmbGroups.SelectedItem.ToString(), files);
 		}
 		// The tab is rebuilt even when the file dialog is cancelled.
 		SetupTab();
@@ -1808,12 +1808,12 @@ public sealed class OptionsForm : Form
 			}
 			// Removing a selected item raises SelectedIndexChanged, which reads the store by list
 			// index, so the store drops the entries only after the walk.
-			GetStore().cc(cmbGroups.SelectedItem.ToString(), indices);
+			GetStore().RemoveItems(cmbGroups.SelectedItem.ToString(), indices);
 			// The remaining entries are renumbered 0..n-1 so stored positions match the list order
 			// again.
 			for (int index = 0; index < lstFiles.Items.Count; index++)
 			{
-				GetStore().cb(cmbGroups.SelectedItem.ToString(), lstFiles.Items[index].ToString(), index);
+				GetStore().SetPosition(cmbGroups.SelectedItem.ToString(), lstFiles.Items[index].ToString(), index);
 			}
 			lstFiles.SelectedIndices.Clear();
 			SetupTab();
@@ -1825,7 +1825,7 @@ public sealed class OptionsForm : Form
 		// The target index is taken first because reloading the list clears its selection. For
 		// example, moving entry 3 up gives target 2.
 		int index = lstFiles.SelectedIndex - 1;
-		GetStore().cb(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex, MoveDirection.Up);
+		GetStore().MoveItem(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex, MoveDirection.Up);
 		cmbGroups_SelectedIndexChanged(this, null);
 		lstFiles.SelectedIndex = index;
 		lstFiles.Focus();
@@ -1834,7 +1834,7 @@ public sealed class OptionsForm : Form
 	void MoveFileDown()
 	{
 		int index = lstFiles.SelectedIndex + 1;
-		GetStore().cb(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex, MoveDirection.Down);
+		GetStore().MoveItem(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex, MoveDirection.Down);
 		cmbGroups_SelectedIndexChanged(this, null);
 		lstFiles.SelectedIndex = index;
 		lstFiles.Focus();
@@ -1842,7 +1842,7 @@ public sealed class OptionsForm : Form
 
 	void RenameFile()
 	{
-		using (NameDialog dialog = new NameDialog(UiText.ks(), UiText.kr(), GetStore().cb(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex).GetName(), false))
+		using (NameDialog dialog = new NameDialog(UiText.ks(), UiText.kr(), GetStore().GetItem(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex).GetName(), false))
 		{
 			bool retry = true;
 			do
@@ -1853,9 +1853,9 @@ public sealed class OptionsForm : Form
 					{
 						// A name equal to the entry's current one is rejected and the dialog
 						// reopens.
-						if (!GetStore().po(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedItem.ToString()).GetName().Equals(dialog.pq()))
+						if (!GetStore().FindItem(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedItem.ToString()).GetName().Equals(dialog.pq()))
 						{
-							GetStore().cc(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex, dialog.pq());
+							GetStore().RenameItem(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex, dialog.pq());
 							// The index is read before the reload, which clears the list
 							// selection.
 							int index = lstFiles.SelectedIndex;
@@ -1879,11 +1879,11 @@ public sealed class OptionsForm : Form
 
 	void ChangeIcon()
 	{
-		using (NameDialog dialog = new NameDialog(UiText.ku(), UiText.kt(), GetStore().cb(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex).GetIcon()))
+		using (NameDialog dialog = new NameDialog(UiText.ku(), UiText.kt(), GetStore().GetItem(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex).GetIcon()))
 		{
 			if (dialog.ShowDialog() == DialogResult.OK)
 			{
-				GetStore().cd(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex, dialog.pq());
+				GetStore().SetIcon(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex, dialog.pq());
 				// The index is read before the reload clears the selection, then used to reselect
 				// the edited entry.
 				int index = lstFiles.SelectedIndex;
@@ -1895,11 +1895,11 @@ public sealed class OptionsForm : Form
 
 	void ChangeTransparency()
 	{
-		using (NameDialog dialog = new NameDialog(UiText.kw(), UiText.kv(), GetStore().cb(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex).GetTransparency()))
+		using (NameDialog dialog = new NameDialog(UiText.kw(), UiText.kv(), GetStore().GetItem(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex).GetTransparency()))
 		{
 			if (dialog.ShowDialog() == DialogResult.OK)
 			{
-				GetStore().ce(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex, dialog.pq());
+				GetStore().SetTransparency(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex, dialog.pq());
 				int index = lstFiles.SelectedIndex;
 				cmbGroups_SelectedIndexChanged(this, null);
 				lstFiles.SelectedIndex = index;
@@ -1909,12 +1909,12 @@ public sealed class OptionsForm : Form
 
 	void ChangeDirectory()
 	{
-		ProfileStore.ProfileItem item = GetStore().cb(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex);
+		ProfileStore.ProfileItem item = GetStore().GetItem(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex);
 		dlgBrowse.SelectedPath = item.GetDirectory();
 		if (dlgBrowse.ShowDialog() == DialogResult.OK)
 		{
 			int index = lstFiles.SelectedIndex;
-			GetStore().cb(cmbGroups.SelectedItem.ToString(), index, dlgBrowse.SelectedPath);
+			GetStore().SetDirectory(cmbGroups.SelectedItem.ToString(), index, dlgBrowse.SelectedPath);
 			cmbGroups_SelectedIndexChanged(this, null);
 			lstFiles.SelectedIndex = index;
 		}

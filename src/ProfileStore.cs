@@ -152,7 +152,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Tells whether the profile file exists and was written since this program last read or wrote it.
 	/// </summary>
-	public static bool ot()
+	public static bool HasChanged()
 	{
 		string path = GetPath();
 		return File.Exists(path) && File.GetLastWriteTimeUtc(path) > lastAccess;
@@ -161,7 +161,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Reads the profile file into this store, groups and settings.
 	/// </summary>
-	public void ou()
+	public void Load()
 	{
 		string path = GetPath();
 		ProfileStore read;
@@ -208,7 +208,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets the groups in order.
 	/// </summary>
-	public List<ProfileGroup> os()
+	public List<ProfileGroup> GetGroups()
 	{
 		return groups;
 	}
@@ -216,7 +216,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Tells whether a group of that name exists.
 	/// </summary>
-	public bool ph(string name)
+	public bool HasGroup(string name)
 	{
 		return GetGroup(name) != null;
 	}
@@ -224,7 +224,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Adds an empty group at the end.
 	/// </summary>
-	public void cf(string name)
+	public void AddGroup(string name)
 	{
 		groups.Add(new ProfileGroup(name));
 	}
@@ -232,7 +232,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Renames a group.
 	/// </summary>
-	public void cb(string oldName, string newName)
+	public void RenameGroup(string oldName, string newName)
 	{
 		GetGroup(oldName).name = newName;
 	}
@@ -240,7 +240,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Tells whether a group holds at least one entry.
 	/// </summary>
-	public bool pn(string group)
+	public bool HasItems(string group)
 	{
 		return GetGroup(group).items.Count > 0;
 	}
@@ -248,7 +248,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Moves all entries of a group to the end of another, in order.
 	/// </summary>
-	public void cc(string group, string target)
+	public void MoveItems(string group, string target)
 	{
 		List<ProfileItem> destination = GetGroup(target).items;
 		foreach (ProfileItem item in GetItems(group))
@@ -262,7 +262,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Deletes a group.
 	/// </summary>
-	public void cg(string group)
+	public void DeleteGroup(string group)
 	{
 		groups.Remove(GetGroup(group));
 	}
@@ -270,7 +270,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets a group's entry names in position order.
 	/// </summary>
-	public List<string> pj(string group)
+	public List<string> GetItemNames(string group)
 	{
 		return GetItems(group).ConvertAll(item => item.name);
 	}
@@ -280,7 +280,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Adds one entry per file at the end of a group.
 	/// </summary>
-	public void cb(string group, ArrayList paths)
+	public void AddItems(string group, ArrayList paths)
 	{
 		List<ProfileItem> items = GetGroup(group).items;
 		foreach (string path in paths)
@@ -292,7 +292,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets the entry at a position.
 	/// </summary>
-	public ProfileItem cb(string group, int index)
+	public ProfileItem GetItem(string group, int index)
 	{
 		return GetGroup(group).items.Find(item => item.position == index);
 	}
@@ -300,7 +300,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets the entry of a name.
 	/// </summary>
-	public ProfileItem po(string group, string name)
+	public ProfileItem FindItem(string group, string name)
 	{
 		return GetGroup(group).items.Find(item => item.name == name);
 	}
@@ -308,7 +308,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Removes the entries at the positions given; the rest keep their positions.
 	/// </summary>
-	public void cc(string group, ArrayList positions)
+	public void RemoveItems(string group, ArrayList positions)
 	{
 		GetGroup(group).items.RemoveAll(item => positions.Contains(item.position));
 	}
@@ -317,7 +317,7 @@ public sealed class ProfileStore
 	/// Sets the position of the entry of a name. Entries are renumbered from position 0 up and
 	/// none moves down, so of several entries of that name the first not yet renumbered is taken.
 	/// </summary>
-	public void cb(string group, string name, int position)
+	public void SetPosition(string group, string name, int position)
 	{
 		GetItems(group).Find(item => item.name == name && item.position >= position).position = position;
 	}
@@ -325,44 +325,44 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Swaps an entry with the one above or below it.
 	/// </summary>
-	public void cb(string group, int index, MoveDirection direction)
+	public void MoveItem(string group, int index, MoveDirection direction)
 	{
 		int target = direction == MoveDirection.Up ? index - 1 : index + 1;
-		ProfileItem item = cb(group, index);
-		cb(group, target).position = index;
+		ProfileItem item = GetItem(group, index);
+		GetItem(group, target).position = index;
 		item.position = target;
 	}
 
 	/// <summary>
 	/// Renames an entry.
 	/// </summary>
-	public void cc(string group, int index, string name)
+	public void RenameItem(string group, int index, string name)
 	{
-		cb(group, index).name = name;
+		GetItem(group, index).name = name;
 	}
 
 	/// <summary>
 	/// Sets an entry's custom icon text.
 	/// </summary>
-	public void cd(string group, int index, string text)
+	public void SetIcon(string group, int index, string text)
 	{
-		cb(group, index).icon = text;
+		GetItem(group, index).icon = text;
 	}
 
 	/// <summary>
 	/// Sets an entry's transparency text.
 	/// </summary>
-	public void ce(string group, int index, string text)
+	public void SetTransparency(string group, int index, string text)
 	{
-		cb(group, index).transparency = text;
+		GetItem(group, index).transparency = text;
 	}
 
 	/// <summary>
 	/// Sets an entry's directory.
 	/// </summary>
-	public void cb(string group, int index, string directory)
+	public void SetDirectory(string group, int index, string directory)
 	{
-		cb(group, index).directory = directory;
+		GetItem(group, index).directory = directory;
 	}
 	#endregion
 

@@ -16,9 +16,9 @@ public static class Program
 	{
 		Application.EnableVisualStyles();
 		ProfileStore store = new ProfileStore();
-		if (ProfileStore.ot())
+		if (ProfileStore.HasChanged())
 		{
-			store.ou();
+			store.Load();
 		}
 		using (OptionsForm form = new OptionsForm(store))
 		{

@@ -9,33 +9,33 @@ using Xunit;
 public class ProfileStoreTests : PanelTest
 {
 	[Fact]
-	public void SavedProfileReadsBackAndOtSeesAnotherWrite()
+	public void SavedProfileReadsBackAndHasChangedSeesAnotherWrite()
 	{
-		store.cf("Games");
-		store.cf("Tools");
-		store.cb("Tools", new ArrayList { "/opt/tools/a.exe", "/opt/tools/b.txt" });
-		store.cb("Tools", 0, MoveDirection.Down);
-		store.ce("Tools", 0, "50");
-		store.cd("Tools", 0, "b.ico");
+		store.AddGroup("Games");
+		store.AddGroup("Tools");
+		store.AddItems("Tools", new ArrayList { "/opt/tools/a.exe", "/opt/tools/b.txt" });
+		store.MoveItem("Tools", 0, MoveDirection.Down);
+		store.SetTransparency("Tools", 0, "50");
+		store.SetIcon("Tools", 0, "b.ico");
 		store.cd(9);
 		store.cb(MouseButtons.Right);
 		store.cb(Keys.F3);
 		store.ce("secret");
 		store.cn(true);
 		store.Save();
-		Assert.False(ProfileStore.ot());
+		Assert.False(ProfileStore.HasChanged());
 
 		// Another program writes the file: this one has not read or written it since.
 		string path = Path.Combine(folder, "ControlPanel", "profile");
 		File.WriteAllBytes(path, File.ReadAllBytes(path));
-		Assert.True(ProfileStore.ot());
+		Assert.True(ProfileStore.HasChanged());
 
 		ProfileStore read = new ProfileStore();
-		read.ou();
-		Assert.False(ProfileStore.ot());
-		Assert.Equal(new[] { "Games", "Tools" }, read.os().ConvertAll(group => group.GetName()));
-		Assert.Equal(new[] { "b", "a" }, read.pj("Tools"));
-		ProfileStore.ProfileItem item = read.cb("Tools", 0);
+		read.Load();
+		Assert.False(ProfileStore.HasChanged());
+		Assert.Equal(new[] { "Games", "Tools" }, read.GetGroups().ConvertAll(group => group.GetName()));
+		Assert.Equal(new[] { "b", "a" }, read.GetItemNames("Tools"));
+		ProfileStore.ProfileItem item = read.GetItem("Tools", 0);
 		Assert.Equal(new[] { "b", "/opt/tools/b.txt", "/opt/tools", "50", "b.ico" }, new[] { item.GetName(), item.GetPath(), item.GetDirectory(), item.GetTransparency(), item.GetIcon() });
 		Assert.Equal(new object[] { 9, MouseButtons.Right, Keys.F3, "secret", true, 2 }, new object[] { read.pa(), read.op(), read.oq(), read.pe(), read.cn(), read.pg() });
 	}

@@ -18,9 +18,9 @@ public class ProfileTabTests : PanelTest
 		{
 			File.WriteAllText(file, string.Empty);
 		}
-		store.cf("Games");
-		store.cf("Tools");
-		store.cb("Tools", new ArrayList(files));
+		store.AddGroup("Games");
+		store.AddGroup("Tools");
+		store.AddItems("Tools", new ArrayList(files));
 	}
 
 	string[] Listed()
@@ -51,9 +51,9 @@ public class ProfileTabTests : PanelTest
 	[Fact]
 	public void ListsGroupsAndShowsTheChosenEntry()
 	{
-		store.cb("Tools", 0, MoveDirection.Down);
-		store.cd("Tools", 1, "a.ico");
-		store.ce("Tools", 1, "50");
+		store.MoveItem("Tools", 0, MoveDirection.Down);
+		store.SetIcon("Tools", 1, "a.ico");
+		store.SetTransparency("Tools", 1, "50");
 		Open(OptionsTab.Profile);
 		Assert.Equal(new[] { "Games", "Tools" }, Groups());
 		Assert.Empty(Listed());
@@ -90,13 +90,13 @@ public class ProfileTabTests : PanelTest
 		Assert.Equal(new[] { "le", "lh", "le" }, seen);
 		Assert.Equal(new[] { "Games", "Apps" }, Groups());
 		Assert.Equal(new[] { "a", "b", "c", "d" }, Listed());
-		Assert.False(store.ph("Tools"));
+		Assert.False(store.HasGroup("Tools"));
 	}
 
 	[Fact]
 	public void DeletingAGroupMovesItsEntriesToThePickedGroup()
 	{
-		store.cb("Games", new ArrayList { "/opt/z.exe" });
+		store.AddItems("Games", new ArrayList { "/opt/z.exe" });
 		Open(OptionsTab.Profile);
 		Get<ComboBox>("cmbGroups").SelectedIndex = 1;
 		Answer(Reply(DialogResult.Yes), Reply(DialogResult.Yes), Reply(DialogResult.Cancel));
@@ -107,7 +107,7 @@ public class ProfileTabTests : PanelTest
 		Click("btnGrpRmv");
 		Assert.Equal(new[] { "Games" }, Groups());
 		Assert.Equal(new[] { "z", "a", "b", "c", "d" }, Listed());
-		Assert.Equal("d", store.cb("Games", 4).GetName());
+		Assert.Equal("d", store.GetItem("Games", 4).GetName());
 
 		// The only group asks once more, and No keeps it.
 		Answer(Reply(DialogResult.Yes), Reply(DialogResult.No));
@@ -126,17 +126,17 @@ public class ProfileTabTests : PanelTest
 		Click("btnFileRemove");
 		Assert.Equal(new[] { "lg" }, seen);
 		Assert.Equal(new[] { "b", "d" }, Listed());
-		Assert.Equal(new[] { "b", "d" }, new[] { store.cb("Tools", 0).GetName(), store.cb("Tools", 1).GetName() });
+		Assert.Equal(new[] { "b", "d" }, new[] { store.GetItem("Tools", 0).GetName(), store.GetItem("Tools", 1).GetName() });
 
 		// Entries of the same name: the selected ones go, and each keeps its own new position.
-		store.cb("Tools", new ArrayList { files[2], "/opt/b.exe", "/opt/d.exe" });
+		store.AddItems("Tools", new ArrayList { files[2], "/opt/b.exe", "/opt/d.exe" });
 		Get<ComboBox>("cmbGroups").SelectedIndex = 0;
 		Choose(1, 2);
 		Get<ListBox>("lstFiles").SetSelected(4, true);
 		Answer(Reply(DialogResult.OK));
 		Click("btnFileRemove");
 		Assert.Equal(new[] { "b", "d", "b" }, Listed());
-		Assert.Equal(new[] { files[1], files[3], "/opt/b.exe" }, Enumerable.Range(0, 3).Select(index => store.cb("Tools", index).GetPath()));
+		Assert.Equal(new[] { files[1], files[3], "/opt/b.exe" }, Enumerable.Range(0, 3).Select(index => store.GetItem("Tools", index).GetPath()));
 	}
 
 	[Fact]
@@ -146,11 +146,11 @@ public class ProfileTabTests : PanelTest
 		Choose(1, 1);
 		Click("btnDown");
 		Assert.Equal(new[] { "a", "c", "b", "d" }, Listed());
-		Assert.Equal(new[] { "a", "c", "b", "d" }, store.pj("Tools"));
+		Assert.Equal(new[] { "a", "c", "b", "d" }, store.GetItemNames("Tools"));
 		Assert.Equal(2, Get<ListBox>("lstFiles").SelectedIndex);
 		Click("btnUp");
 		Click("btnUp");
-		Assert.Equal(new[] { "b", "a", "c", "d" }, store.pj("Tools"));
+		Assert.Equal(new[] { "b", "a", "c", "d" }, store.GetItemNames("Tools"));
 		Assert.Equal(0, Get<ListBox>("lstFiles").SelectedIndex);
 		Assert.False(Get<Button>("btnUp").Enabled);
 		Choose(1, 3);
@@ -178,7 +178,7 @@ public class ProfileTabTests : PanelTest
 		Click("btnFileIL");
 		Click("btnFileRT");
 		// The folder dialog is the system's; its choice ends in this store call.
-		store.cb("Tools", 2, "/opt/games");
+		store.SetDirectory("Tools", 2, "/opt/games");
 		Choose(1, 2);
 		Assert.Equal(new[] { "ku", "kw" }, seen);
 		Assert.Equal(new[] { "c.ico", "40", "/opt/games" }, new[] { "lblModDateContent", "lblPathContent", "lblDirContent" }.Select(Shown));

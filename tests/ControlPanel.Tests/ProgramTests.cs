@@ -41,7 +41,7 @@ public class ProgramTests : PanelTest
 		Assert.Equal(12, shown);
 
 		ProfileStore read = new ProfileStore();
-		read.ou();
+		read.Load();
 		Assert.Equal(12, read.pa());
 	}
 }
