@@ -1931,104 +1931,104 @@ public sealed class OptionsForm : Form
 	{
 		// The delay, transparency and opacity boxes accept 1 to 20. A stored value outside that
 		// range makes the Value assignment throw ArgumentOutOfRangeException.
-		nudDelayGroup.Value = GetStore().pa();
-		nudDelayTitle.Value = GetStore().pg();
-		chbOTAltKey.Checked = GetStore().cg();
-		chbHMBalloonTips.Checked = GetStore().cm();
-		chbHMRmbGrouping.Checked = GetStore().cf();
-		chbHMAlwaysTop.Checked = GetStore().ch();
-		chbGMAlwaysTop.Checked = GetStore().cb();
-		chbOTAuto.Checked = GetStore().cc();
-		nudGMTransparency.Value = GetStore().om();
-		chbOTAlwaysTop.Checked = GetStore().cd();
-		chbGMAutoTop.Checked = GetStore().ce();
-		nudOTOpacity.Value = GetStore().ow();
-		chbGrpCentered.Checked = GetStore().cj();
-		chbRightClickGrpEsc.Checked = GetStore().ck();
+		nudDelayGroup.Value = GetStore().GetGroupDelay();
+		nudDelayTitle.Value = GetStore().GetTitleDelay();
+		chbOTAltKey.Checked = GetStore().GetAltKey();
+		chbHMBalloonTips.Checked = GetStore().GetBalloonTips();
+		chbHMRmbGrouping.Checked = GetStore().GetRmbGrouping();
+		chbHMAlwaysTop.Checked = GetStore().GetTitleOnTop();
+		chbGMAlwaysTop.Checked = GetStore().GetGroupOnTop();
+		chbOTAuto.Checked = GetStore().GetAutoActivate();
+		nudGMTransparency.Value = GetStore().GetGroupTransparency();
+		chbOTAlwaysTop.Checked = GetStore().GetGroupMenuOnTop();
+		chbGMAutoTop.Checked = GetStore().GetAutoDeactivate();
+		nudOTOpacity.Value = GetStore().GetTitleOpacity();
+		chbGrpCentered.Checked = GetStore().GetGroupCentered();
+		chbRightClickGrpEsc.Checked = GetStore().GetClicksEscape();
 		// The stored button is matched against the radio texts, which must equal the enum names.
 		// Setting Checked raises the handlers, which write the same value back to the store.
-		rbnMbtnLeft.Checked = GetStore().op().ToString() == rbnMbtnLeft.Text;
-		rbnMbtnMid.Checked = GetStore().op().ToString() == rbnMbtnMid.Text;
-		rbnMbtnRight.Checked = GetStore().op().ToString() == rbnMbtnRight.Text;
-		chbClickHover.Checked = GetStore().cl();
-		txtBtnClickModifier.Text = GetStore().oq().ToString();
+		rbnMbtnLeft.Checked = GetStore().GetMouseButton().ToString() == rbnMbtnLeft.Text;
+		rbnMbtnMid.Checked = GetStore().GetMouseButton().ToString() == rbnMbtnMid.Text;
+		rbnMbtnRight.Checked = GetStore().GetMouseButton().ToString() == rbnMbtnRight.Text;
+		chbClickHover.Checked = GetStore().GetClickHover();
+		txtBtnClickModifier.Text = GetStore().GetClickModifier().ToString();
 	}
 
 	void SetGroupDelay()
 	{
 		// The box has no decimal places, so its value formats as a plain integer. For example, 4
 		// becomes "4" and then 4.
-		GetStore().cd(int.Parse(nudDelayGroup.Value.ToString(CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
+		GetStore().SetGroupDelay(int.Parse(nudDelayGroup.Value.ToString(CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
 	}
 
 	void SetTitleDelay()
 	{
-		GetStore().cf(int.Parse(nudDelayTitle.Value.ToString(CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
+		GetStore().SetTitleDelay(int.Parse(nudDelayTitle.Value.ToString(CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
 	}
 
 	void SetAltKey()
 	{
-		GetStore().cg(chbOTAltKey.Checked);
+		GetStore().SetAltKey(chbOTAltKey.Checked);
 	}
 
 	void SetBalloonTips()
 	{
-		GetStore().cm(chbHMBalloonTips.Checked);
+		GetStore().SetBalloonTips(chbHMBalloonTips.Checked);
 	}
 
 	void SetRmbGrouping()
 	{
-		GetStore().cf(chbHMRmbGrouping.Checked);
+		GetStore().SetRmbGrouping(chbHMRmbGrouping.Checked);
 	}
 
 	void SetTitleAlwaysTop()
 	{
-		GetStore().ch(chbHMAlwaysTop.Checked);
+		GetStore().SetTitleOnTop(chbHMAlwaysTop.Checked);
 	}
 
 	void SetGroupAlwaysTop()
 	{
-		GetStore().cb(chbGMAlwaysTop.Checked);
+		GetStore().SetGroupOnTop(chbGMAlwaysTop.Checked);
 	}
 
 	void SetAutoActivate()
 	{
-		GetStore().cc(chbOTAuto.Checked);
+		GetStore().SetAutoActivate(chbOTAuto.Checked);
 	}
 
 	void SetGroupTransparency()
 	{
-		GetStore().cb(int.Parse(nudGMTransparency.Value.ToString(CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
+		GetStore().SetGroupTransparency(int.Parse(nudGMTransparency.Value.ToString(CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
 	}
 
 	void SetGroupMenuAlwaysTop()
 	{
-		GetStore().cd(chbOTAlwaysTop.Checked);
+		GetStore().SetGroupMenuOnTop(chbOTAlwaysTop.Checked);
 	}
 
 	void SetAutoDeactivate()
 	{
-		GetStore().ce(chbGMAutoTop.Checked);
+		GetStore().SetAutoDeactivate(chbGMAutoTop.Checked);
 	}
 
 	void SetTitleOpacity()
 	{
-		GetStore().cc(int.Parse(nudOTOpacity.Value.ToString(CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
+		GetStore().SetTitleOpacity(int.Parse(nudOTOpacity.Value.ToString(CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
 	}
 
 	void SetGroupCentered()
 	{
-		GetStore().cj(chbGrpCentered.Checked);
+		GetStore().SetGroupCentered(chbGrpCentered.Checked);
 	}
 
 	void SetEscapeOnClick()
 	{
-		GetStore().ck(chbRightClickGrpEsc.Checked);
+		GetStore().SetClicksEscape(chbRightClickGrpEsc.Checked);
 	}
 
 	void SetClickModifier(Keys key)
 	{
-		GetStore().cb(key);
+		GetStore().SetClickModifier(key);
 	}
 
 	void SetMouseButton(string button)
@@ -2036,38 +2036,38 @@ public sealed class OptionsForm : Form
 		// The radio button text is parsed as a MouseButtons name, ignoring case, so "Left",
 		// "Middle" and "Right" must stay valid member names. Any other text makes Enum.Parse
 		// throw.
-		GetStore().cb((MouseButtons)Enum.Parse(typeof(MouseButtons), button, true));
+		GetStore().SetMouseButton((MouseButtons)Enum.Parse(typeof(MouseButtons), button, true));
 	}
 
 	void SetClickHover()
 	{
-		GetStore().cl(chbClickHover.Checked);
+		GetStore().SetClickHover(chbClickHover.Checked);
 	}
 	#endregion
 
 	#region Options
 	void SetupOptions()
 	{
-		chbOTransCtrl.Checked = GetStore().ci();
-		txtHost.Text = GetStore().ox();
-		txtUser.Text = GetStore().pb();
+		chbOTransCtrl.Checked = GetStore().GetCtrlExit();
+		txtHost.Text = GetStore().GetHost();
+		txtUser.Text = GetStore().GetUser();
 		// The field is masked only when a password is already stored. An empty store leaves it as
 		// plain text.
-		if (GetStore().pe().Length != 0)
+		if (GetStore().GetPassword().Length != 0)
 		{
 			txtPassword.PasswordChar = '*';
 		}
-		txtPassword.Text = GetStore().pe();
+		txtPassword.Text = GetStore().GetPassword();
 		// The lock is set only after the text is loaded, so loading the stored value does not
 		// count as the user's edit.
 		passwordLocked = true;
-		chbSingleUpdate.Checked = GetStore().cn();
-		gbBasicGrouping.Enabled = GetStore().pe().Length > 0;
+		chbSingleUpdate.Checked = GetStore().GetSingleUpdate();
+		gbBasicGrouping.Enabled = GetStore().GetPassword().Length > 0;
 	}
 
 	void SetCtrlExit()
 	{
-		GetStore().ci(chbOTransCtrl.Checked);
+		GetStore().SetCtrlExit(chbOTransCtrl.Checked);
 	}
 
 	void SetPassword()
@@ -2076,7 +2076,7 @@ public sealed class OptionsForm : Form
 		// stored, the user must confirm clearing it before any change is kept.
 		if (passwordLocked)
 		{
-			if (GetStore().pe().Length != 0)
+			if (GetStore().GetPassword().Length != 0)
 			{
 				if (MessageBox.Show(UiText.km(), UiText.kl(), MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
 				{
@@ -2086,7 +2086,7 @@ public sealed class OptionsForm : Form
 					txtPassword.PasswordChar = '\0';
 					passwordLocked = false;
 					txtPassword.Text = string.Empty;
-					GetStore().ce(string.Empty);
+					GetStore().SetPassword(string.Empty);
 				}
 				else
 				{
@@ -2094,7 +2094,7 @@ public sealed class OptionsForm : Form
 					// assignment re-enters this method. It is locked again afterwards so the next
 					// edit prompts once more.
 					passwordLocked = false;
-					txtPassword.Text = GetStore().pe();
+					txtPassword.Text = GetStore().GetPassword();
 					passwordLocked = true;
 				}
 			}
@@ -2102,31 +2102,31 @@ public sealed class OptionsForm : Form
 			{
 				// With nothing stored there is nothing to protect, so the first edit is saved and
 				// the lock is dropped.
-				GetStore().ce(txtPassword.Text);
+				GetStore().SetPassword(txtPassword.Text);
 				passwordLocked = false;
 			}
 		}
 		else
 		{
-			GetStore().ce(txtPassword.Text);
+			GetStore().SetPassword(txtPassword.Text);
 		}
 		// The group options box is usable only while a non-empty password is stored.
-		gbBasicGrouping.Enabled = GetStore().pe().Length != 0;
+		gbBasicGrouping.Enabled = GetStore().GetPassword().Length != 0;
 	}
 
 	void SetHost()
 	{
-		GetStore().cc(txtHost.Text);
+		GetStore().SetHost(txtHost.Text);
 	}
 
 	void SetUser()
 	{
-		GetStore().cd(txtUser.Text);
+		GetStore().SetUser(txtUser.Text);
 	}
 
 	void SetSingleUpdate()
 	{
-		GetStore().cn(chbSingleUpdate.Checked);
+		GetStore().SetSingleUpdate(chbSingleUpdate.Checked);
 	}
 	#endregion
 }

@@ -370,7 +370,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets the group menu delay.
 	/// </summary>
-	public int pa()
+	public int GetGroupDelay()
 	{
 		return groupDelay;
 	}
@@ -378,7 +378,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets the group menu delay.
 	/// </summary>
-	public void cd(int value)
+	public void SetGroupDelay(int value)
 	{
 		groupDelay = value;
 	}
@@ -386,7 +386,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets the title delay.
 	/// </summary>
-	public int pg()
+	public int GetTitleDelay()
 	{
 		return titleDelay;
 	}
@@ -394,7 +394,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets the title delay.
 	/// </summary>
-	public void cf(int value)
+	public void SetTitleDelay(int value)
 	{
 		titleDelay = value;
 	}
@@ -402,7 +402,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets whether the Alt key forces activation.
 	/// </summary>
-	public bool cg()
+	public bool GetAltKey()
 	{
 		return altKey;
 	}
@@ -410,7 +410,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets whether the Alt key forces activation.
 	/// </summary>
-	public void cg(bool value)
+	public void SetAltKey(bool value)
 	{
 		altKey = value;
 	}
@@ -418,7 +418,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets whether group balloon tips show.
 	/// </summary>
-	public bool cm()
+	public bool GetBalloonTips()
 	{
 		return balloonTips;
 	}
@@ -426,7 +426,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets whether group balloon tips show.
 	/// </summary>
-	public void cm(bool value)
+	public void SetBalloonTips(bool value)
 	{
 		balloonTips = value;
 	}
@@ -434,7 +434,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets whether right-click grouping is on.
 	/// </summary>
-	public bool cf()
+	public bool GetRmbGrouping()
 	{
 		return rmbGrouping;
 	}
@@ -442,7 +442,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets whether right-click grouping is on.
 	/// </summary>
-	public void cf(bool value)
+	public void SetRmbGrouping(bool value)
 	{
 		rmbGrouping = value;
 	}
@@ -450,7 +450,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets whether the title stays on top.
 	/// </summary>
-	public bool ch()
+	public bool GetTitleOnTop()
 	{
 		return titleOnTop;
 	}
@@ -458,7 +458,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets whether the title stays on top.
 	/// </summary>
-	public void ch(bool value)
+	public void SetTitleOnTop(bool value)
 	{
 		titleOnTop = value;
 	}
@@ -466,7 +466,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets whether the group stays on top.
 	/// </summary>
-	public bool cb()
+	public bool GetGroupOnTop()
 	{
 		return groupOnTop;
 	}
@@ -474,7 +474,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets whether the group stays on top.
 	/// </summary>
-	public void cb(bool value)
+	public void SetGroupOnTop(bool value)
 	{
 		groupOnTop = value;
 	}
@@ -482,7 +482,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets whether activation is automatic.
 	/// </summary>
-	public bool cc()
+	public bool GetAutoActivate()
 	{
 		return autoActivate;
 	}
@@ -490,7 +490,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets whether activation is automatic.
 	/// </summary>
-	public void cc(bool value)
+	public void SetAutoActivate(bool value)
 	{
 		autoActivate = value;
 	}
@@ -498,7 +498,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets the group transparency.
 	/// </summary>
-	public int om()
+	public int GetGroupTransparency()
 	{
 		return groupTransparency;
 	}
@@ -506,7 +506,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets the group transparency.
 	/// </summary>
-	public void cb(int value)
+	public void SetGroupTransparency(int value)
 	{
 		groupTransparency = value;
 	}
@@ -514,7 +514,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets whether the group menu stays on top.
 	/// </summary>
-	public bool cd()
+	public bool GetGroupMenuOnTop()
 	{
 		return groupMenuOnTop;
 	}
@@ -522,7 +522,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets whether the group menu stays on top.
 	/// </summary>
-	public void cd(bool value)
+	public void SetGroupMenuOnTop(bool value)
 	{
 		groupMenuOnTop = value;
 	}
@@ -530,7 +530,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets whether deactivation is automatic.
 	/// </summary>
-	public bool ce()
+	public bool GetAutoDeactivate()
 	{
 		return autoDeactivate;
 	}
@@ -538,7 +538,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets whether deactivation is automatic.
 	/// </summary>
-	public void ce(bool value)
+	public void SetAutoDeactivate(bool value)
 	{
 		autoDeactivate = value;
 	}
@@ -546,7 +546,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets the title opacity.
 	/// </summary>
-	public int ow()
+	public int GetTitleOpacity()
 	{
 		return titleOpacity;
 	}
@@ -554,7 +554,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets the title opacity.
 	/// </summary>
-	public void cc(int value)
+	public void SetTitleOpacity(int value)
 	{
 		titleOpacity = value;
 	}
@@ -562,7 +562,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets whether the group menu is centred.
 	/// </summary>
-	public bool cj()
+	public bool GetGroupCentered()
 	{
 		return groupCentered;
 	}
@@ -570,7 +570,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets whether the group menu is centred.
 	/// </summary>
-	public void cj(bool value)
+	public void SetGroupCentered(bool value)
 	{
 		groupCentered = value;
 	}
@@ -578,7 +578,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets whether clicks close the group menu.
 	/// </summary>
-	public bool ck()
+	public bool GetClicksEscape()
 	{
 		return clicksEscape;
 	}
@@ -586,7 +586,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets whether clicks close the group menu.
 	/// </summary>
-	public void ck(bool value)
+	public void SetClicksEscape(bool value)
 	{
 		clicksEscape = value;
 	}
@@ -594,7 +594,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets the mouse button that opens a group menu.
 	/// </summary>
-	public MouseButtons op()
+	public MouseButtons GetMouseButton()
 	{
 		return mouseButton;
 	}
@@ -602,7 +602,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets the mouse button that opens a group menu.
 	/// </summary>
-	public void cb(MouseButtons value)
+	public void SetMouseButton(MouseButtons value)
 	{
 		mouseButton = value;
 	}
@@ -610,7 +610,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets whether hovering opens a group menu.
 	/// </summary>
-	public bool cl()
+	public bool GetClickHover()
 	{
 		return clickHover;
 	}
@@ -618,7 +618,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets whether hovering opens a group menu.
 	/// </summary>
-	public void cl(bool value)
+	public void SetClickHover(bool value)
 	{
 		clickHover = value;
 	}
@@ -626,7 +626,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets the modifier key.
 	/// </summary>
-	public Keys oq()
+	public Keys GetClickModifier()
 	{
 		return clickModifier;
 	}
@@ -634,7 +634,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets the modifier key.
 	/// </summary>
-	public void cb(Keys value)
+	public void SetClickModifier(Keys value)
 	{
 		clickModifier = value;
 	}
@@ -642,7 +642,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets whether the Ctrl key exits the group.
 	/// </summary>
-	public bool ci()
+	public bool GetCtrlExit()
 	{
 		return ctrlExit;
 	}
@@ -650,7 +650,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets whether the Ctrl key exits the group.
 	/// </summary>
-	public void ci(bool value)
+	public void SetCtrlExit(bool value)
 	{
 		ctrlExit = value;
 	}
@@ -658,7 +658,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets the host.
 	/// </summary>
-	public string ox()
+	public string GetHost()
 	{
 		return host;
 	}
@@ -666,7 +666,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets the host.
 	/// </summary>
-	public void cc(string value)
+	public void SetHost(string value)
 	{
 		host = value;
 	}
@@ -674,7 +674,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets the user.
 	/// </summary>
-	public string pb()
+	public string GetUser()
 	{
 		return user;
 	}
@@ -682,7 +682,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets the user.
 	/// </summary>
-	public void cd(string value)
+	public void SetUser(string value)
 	{
 		user = value;
 	}
@@ -690,7 +690,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets the password.
 	/// </summary>
-	public string pe()
+	public string GetPassword()
 	{
 		return password;
 	}
@@ -698,7 +698,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets the password.
 	/// </summary>
-	public void ce(string value)
+	public void SetPassword(string value)
 	{
 		password = value;
 	}
@@ -706,7 +706,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Gets whether updates are checked once.
 	/// </summary>
-	public bool cn()
+	public bool GetSingleUpdate()
 	{
 		return singleUpdate;
 	}
@@ -714,7 +714,7 @@ public sealed class ProfileStore
 	/// <summary>
 	/// Sets whether updates are checked once.
 	/// </summary>
-	public void cn(bool value)
+	public void SetSingleUpdate(bool value)
 	{
 		singleUpdate = value;
 	}

@@ -17,11 +17,11 @@ public class ProfileStoreTests : PanelTest
 		store.MoveItem("Tools", 0, MoveDirection.Down);
 		store.SetTransparency("Tools", 0, "50");
 		store.SetIcon("Tools", 0, "b.ico");
-		store.cd(9);
-		store.cb(MouseButtons.Right);
-		store.cb(Keys.F3);
-		store.ce("secret");
-		store.cn(true);
+		store.SetGroupDelay(9);
+		store.SetMouseButton(MouseButtons.Right);
+		store.SetClickModifier(Keys.F3);
+		store.SetPassword("secret");
+		store.SetSingleUpdate(true);
 		store.Save();
 		Assert.False(ProfileStore.HasChanged());
 
@@ -37,6 +37,6 @@ public class ProfileStoreTests : PanelTest
 		Assert.Equal(new[] { "b", "a" }, read.GetItemNames("Tools"));
 		ProfileStore.ProfileItem item = read.GetItem("Tools", 0);
 		Assert.Equal(new[] { "b", "/opt/tools/b.txt", "/opt/tools", "50", "b.ico" }, new[] { item.GetName(), item.GetPath(), item.GetDirectory(), item.GetTransparency(), item.GetIcon() });
-		Assert.Equal(new object[] { 9, MouseButtons.Right, Keys.F3, "secret", true, 2 }, new object[] { read.pa(), read.op(), read.oq(), read.pe(), read.cn(), read.pg() });
+		Assert.Equal(new object[] { 9, MouseButtons.Right, Keys.F3, "secret", true, 2 }, new object[] { read.GetGroupDelay(), read.GetMouseButton(), read.GetClickModifier(), read.GetPassword(), read.GetSingleUpdate(), read.GetTitleDelay() });
 	}
 }

@@ -25,7 +25,7 @@ public class ProgramTests : PanelTest
 	[Fact]
 	public void StartShowsTheNamedTabAndOkSavesWhileCancelWritesNothing()
 	{
-		store.cd(7);
+		store.SetGroupDelay(7);
 		store.Save();
 		NewRun();
 		int tab = -1;
@@ -42,6 +42,6 @@ public class ProgramTests : PanelTest
 
 		ProfileStore read = new ProfileStore();
 		read.Load();
-		Assert.Equal(12, read.pa());
+		Assert.Equal(12, read.GetGroupDelay());
 	}
 }

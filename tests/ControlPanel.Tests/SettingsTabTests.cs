@@ -22,10 +22,10 @@ public class SettingsTabTests : PanelTest
 	[Fact]
 	public void EachSettingIsShownAndStored()
 	{
-		Func<int>[] numberGetters = { store.pa, store.pg, store.om, store.ow };
-		Func<bool>[] boxGetters = { store.cg, store.cm, store.cf, store.ch, store.cb, store.cc, store.cd, store.ce, store.cj, store.ck, store.cl };
-		Action<int>[] numberSetters = { store.cd, store.cf, store.cb, store.cc };
-		Action<bool>[] boxSetters = { store.cg, store.cm, store.cf, store.ch, store.cb, store.cc, store.cd, store.ce, store.cj, store.ck, store.cl };
+		Func<int>[] numberGetters = { store.GetGroupDelay, store.GetTitleDelay, store.GetGroupTransparency, store.GetTitleOpacity };
+		Func<bool>[] boxGetters = { store.GetAltKey, store.GetBalloonTips, store.GetRmbGrouping, store.GetTitleOnTop, store.GetGroupOnTop, store.GetAutoActivate, store.GetGroupMenuOnTop, store.GetAutoDeactivate, store.GetGroupCentered, store.GetClicksEscape, store.GetClickHover };
+		Action<int>[] numberSetters = { store.SetGroupDelay, store.SetTitleDelay, store.SetGroupTransparency, store.SetTitleOpacity };
+		Action<bool>[] boxSetters = { store.SetAltKey, store.SetBalloonTips, store.SetRmbGrouping, store.SetTitleOnTop, store.SetGroupOnTop, store.SetAutoActivate, store.SetGroupMenuOnTop, store.SetAutoDeactivate, store.SetGroupCentered, store.SetClicksEscape, store.SetClickHover };
 		bool[] pattern = boxes.Select((box, index) => index % 3 == 1).ToArray();
 		for (int index = 0; index < numbers.Length; index++)
 		{
@@ -35,8 +35,8 @@ public class SettingsTabTests : PanelTest
 		{
 			boxSetters[index](pattern[index]);
 		}
-		store.cb(MouseButtons.Right);
-		store.cb(Keys.F2);
+		store.SetMouseButton(MouseButtons.Right);
+		store.SetClickModifier(Keys.F2);
 		Open(OptionsTab.Settings);
 		Assert.Equal(new decimal[] { 5, 6, 7, 8 }, numbers.Select(name => Get<NumericUpDown>(name).Value));
 		Assert.Equal(pattern, boxes.Select(name => Get<CheckBox>(name).Checked));
@@ -59,11 +59,11 @@ public class SettingsTabTests : PanelTest
 		Assert.False(PressKey(Keys.F24));
 		Assert.True(PressKey(Keys.A));
 		Assert.Equal("F24", Get<TextBox>("txtBtnClickModifier").Text);
-		Assert.Equal(Keys.F24, store.oq());
+		Assert.Equal(Keys.F24, store.GetClickModifier());
 
 		Get<RadioButton>("rbnMbtnLeft").Checked = true;
-		Assert.Equal(MouseButtons.Left, store.op());
+		Assert.Equal(MouseButtons.Left, store.GetMouseButton());
 		Get<RadioButton>("rbnMbtnMid").Checked = true;
-		Assert.Equal(MouseButtons.Middle, store.op());
+		Assert.Equal(MouseButtons.Middle, store.GetMouseButton());
 	}
 }
