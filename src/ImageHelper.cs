@@ -13,7 +13,7 @@ public static class ImageHelper
 	/// </summary>
 	/// <param name="path">The file.</param>
 	/// <returns>The icon as an image, or null where the file is missing.</returns>
-	public static Image ec(string path)
+	public static Image GetFileIcon(string path)
 	{
 		if (!File.Exists(path))
 		{
@@ -30,7 +30,7 @@ public static class ImageHelper
 	/// </summary>
 	/// <param name="form">The form.</param>
 	/// <param name="large">True for the large size, false for the small one.</param>
-	public static void ec(Form form, bool large)
+	public static void SetProgramIcon(Form form, bool large)
 	{
 		using (Icon icon = Icon.ExtractAssociatedIcon(Application.ExecutablePath))
 		{

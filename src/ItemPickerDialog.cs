@@ -103,7 +103,7 @@ public sealed class ItemPickerDialog : Form
 	/// <summary>
 	/// Gets the chosen item.
 	/// </summary>
-	public string af()
+	public string GetSelectedItem()
 	{
 		return cmbItems.SelectedItem.ToString();
 	}

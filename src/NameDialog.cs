@@ -112,7 +112,7 @@ public sealed class NameDialog : Form
 	/// <summary>
 	/// Gets the name entered.
 	/// </summary>
-	public string pq()
+	public string GetName()
 	{
 		return txtName.Text;
 	}

@@ -104,7 +104,7 @@ public sealed class OptionsForm : Form
 	{
 		InitializeComponent();
 
-		ImageHelper.ec(this, false);
+		ImageHelper.SetProgramIcon(this, false);
 	}
 
 	/// <summary>
@@ -1613,15 +1613,15 @@ public sealed class OptionsForm : Form
 			{
 				if (dialog.ShowDialog() == DialogResult.OK)
 				{
-					if (!string.IsNullOrEmpty(dialog.pq()))
+					if (!string.IsNullOrEmpty(dialog.GetName()))
 					{
-						if (!GetStore().HasGroup(dialog.pq()))
+						if (!GetStore().HasGroup(dialog.GetName()))
 						{
-							GetStore().AddGroup(dialog.pq());
+							GetStore().AddGroup(dialog.GetName());
 							SetupTab();
 							// The group is selected again by name after the rebuild. IndexOf
 							// returns -1 if the name is absent, which leaves nothing selected.
-							cmbGroups.SelectedIndex = cmbGroups.Items.IndexOf(dialog.pq());
+							cmbGroups.SelectedIndex = cmbGroups.Items.IndexOf(dialog.GetName());
 							retry = false;
 						}
 						else
@@ -1647,8 +1647,8 @@ public sealed class OptionsForm : Form
 			{
 				if (dialog.ShowDialog() == DialogResult.OK)
 				{
-					string name = dialog.pq();
-					if (!string.IsNullOrEmpty(dialog.pq()))
+					string name = dialog.GetName();
+					if (!string.IsNullOrEmpty(dialog.GetName()))
 					{
 						if (!GetStore().HasGroup(name))
 						{
@@ -1691,7 +1691,7 @@ public sealed class OptionsForm : Form
 						{
 							if (picker.ShowDialog() == DialogResult.OK)
 							{
-								GetStore().MoveItems(group, picker.af());
+								GetStore().MoveItems(group, picker.GetSelectedItem());
 							}
 							else
 							{
@@ -1754,7 +1754,7 @@ public sealed class OptionsForm : Form
 				this.Cursor = Cursors.WaitCursor;
 				try
 				{
-					picFileIcon.Image = ImageHelper.ec(item.GetPath());
+					picFileIcon.Image = ImageHelper.GetFileIcon(item.GetPath());
 				}
 				finally
 				{
@@ -1849,13 +1849,13 @@ public sealed class OptionsForm : Form
 			{
 				if (dialog.ShowDialog() == DialogResult.OK)
 				{
-					if (!string.IsNullOrEmpty(dialog.pq()))
+					if (!string.IsNullOrEmpty(dialog.GetName()))
 					{
 						// A name equal to the entry's current one is rejected and the dialog
 						// reopens.
-						if (!GetStore().FindItem(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedItem.ToString()).GetName().Equals(dialog.pq()))
+						if (!GetStore().FindItem(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedItem.ToString()).GetName().Equals(dialog.GetName()))
 						{
-							GetStore().RenameItem(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex, dialog.pq());
+							GetStore().RenameItem(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex, dialog.GetName());
 							// The index is read before the reload, which clears the list
 							// selection.
 							int index = lstFiles.SelectedIndex;
@@ -1883,7 +1883,7 @@ public sealed class OptionsForm : Form
 		{
 			if (dialog.ShowDialog() == DialogResult.OK)
 			{
-				GetStore().SetIcon(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex, dialog.pq());
+				GetStore().SetIcon(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex, dialog.GetName());
 				// The index is read before the reload clears the selection, then used to reselect
 				// the edited entry.
 				int index = lstFiles.SelectedIndex;
@@ -1899,7 +1899,7 @@ public sealed class OptionsForm : Form
 		{
 			if (dialog.ShowDialog() == DialogResult.OK)
 			{
-				GetStore().SetTransparency(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex, dialog.pq());
+				GetStore().SetTransparency(cmbGroups.SelectedItem.ToString(), lstFiles.SelectedIndex, dialog.GetName());
 				int index = lstFiles.SelectedIndex;
 				cmbGroups_SelectedIndexChanged(this, null);
 				lstFiles.SelectedIndex = index;
