@@ -92,7 +92,7 @@ public sealed class OptionsForm : Form
 	System.Windows.Forms.CheckBox chbHMBalloonTips;
 	bool passwordLocked;
 	ProfileStore store;
-	int initialTab;
+	int groupIndex;
 	string initialDirectory = string.Empty;
 	#endregion
 
@@ -1279,17 +1279,17 @@ public sealed class OptionsForm : Form
 	/// <summary>
 	/// Gets the selected group index.
 	/// </summary>
-	public int GetInitialTab()
+	public int GetGroupIndex()
 	{
-		return initialTab;
+		return groupIndex;
 	}
 	/// <summary>
 	/// Sets the selected group index.
 	/// </summary>
 	/// <param name="index"></param>
-	public void SetInitialTab(int index)
+	public void SetGroupIndex(int index)
 	{
-		initialTab = index;
+		groupIndex = index;
 	}
 	/// <summary>
 	/// Sets a certain tab to show.
@@ -1578,12 +1578,12 @@ public sealed class OptionsForm : Form
 				}
 				if (cmbGroups.Items.Count > 0)
 				{
-					// initialTab holds the last selected group index, recorded by SetupGroup. It
+					// groupIndex holds the last selected group index, recorded by SetupGroup. It
 					// restores the selection after a rebuild when still in range; otherwise the
 					// first group is chosen.
-					if (GetInitialTab() > -1 && GetInitialTab() < cmbGroups.Items.Count)
+					if (GetGroupIndex() > -1 && GetGroupIndex() < cmbGroups.Items.Count)
 					{
-						cmbGroups.SelectedIndex = GetInitialTab();
+						cmbGroups.SelectedIndex = GetGroupIndex();
 						return;
 					}
 					cmbGroups.SelectedIndex = 0;
@@ -1734,7 +1734,7 @@ public sealed class OptionsForm : Form
 		}
 		// The current index is stored even when it is -1, so the next SetupTab falls back to the
 		// first group.
-		SetInitialTab(cmbGroups.SelectedIndex);
+		SetGroupIndex(cmbGroups.SelectedIndex);
 	}
 
 	void SetupFile()
