@@ -1606,8 +1606,8 @@ public sealed class OptionsForm : Form
 	{
 		using (NameDialog dialog = new NameDialog(UiText.kn(), UiText.kp(), UiText.ko(), false))
 		{
-			// The name dialog reopens after an empty name or a name HasGroup reports, and closes only on
-			// success or Cancel.
+			// The name dialog reopens after an empty name or one that HasGroup finds, and closes only
+			// on success or Cancel.
 			bool retry = true;
 			do
 			{
